@@ -24,6 +24,7 @@ public class Auth :MonoBehaviour
         if (www.error != null)
         {
             Debug.Log("ERR - "+ www.error);
+            yield break;
         }
 
         Debug.Log("Ask - " + www.text);

@@ -57,7 +57,7 @@ namespace UnityEngine
     // Hands the form to the game server's stand-in in process; nothing goes out to the network.
     public class WWW
     {
-        public string text, error;
+        public string text = "", error;
         public WWW(string url, WWWForm form)
         {
             try { text = GameServer.Post(new Uri(url).AbsolutePath, form.fields); }

@@ -16,7 +16,7 @@ public class JobTests
     [Fact]
     public void LogIn()
     {
-        Assert.Matches("^ERR - .*\nAsk - \n$", Run("\n", "ann@example.com", "bad"));
+        Assert.Matches("^ERR - .*\n$", Run("\n", "ann@example.com", "bad"));
         Assert.EndsWith("\n25\n", Run("\n", "ann@example.com", "panda"));
     }
 
