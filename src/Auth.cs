@@ -30,15 +30,13 @@ public class Auth :MonoBehaviour
         Debug.Log("Ask - " + www.text);
         if (www.text != null)
         {
-            UserInfo usersInfo = new UserInfo();
+            UserInfo userInfo = JsonUtility.FromJson<UserInfo>(www.text);
 
-            usersInfo = JsonUtility.FromJson<UserInfo>(www.text);
-
-            GlobalData.id = usersInfo.id;
-            GlobalData.first_name = usersInfo.first_name;
-            GlobalData.last_name = usersInfo.last_name;
-            GlobalData.clicker_panda_money = usersInfo.clicker_panda_money;
-            GlobalData.panda_money = usersInfo.panda_money;
+            GlobalData.id = userInfo.id;
+            GlobalData.first_name = userInfo.first_name;
+            GlobalData.last_name = userInfo.last_name;
+            GlobalData.clicker_panda_money = userInfo.clicker_panda_money;
+            GlobalData.panda_money = userInfo.panda_money;
             SceneManager.LoadScene("Main");
         }
     }
